@@ -28,7 +28,7 @@ namespace Module1.ViewModels
             {
                 if (this.view == null)
                 { 
-                    this.view = new Module1.Views.FlandersView();
+                    this.view = new Views.FlandersView();
                 }
                 // Detaching on every get lets the one cached view be shown again after its
                 // previous presenter still holds it.
