@@ -19,17 +19,14 @@ namespace Microsoft.Practices.Prism.Modularity
 namespace Microsoft.Practices.Prism.MefExtensions.Modularity
 {
     /// <summary>
-    /// Exports the module under IModule, so a catalog finds every module.
+    /// Exports the module under IModule, so a catalog finds every module; nothing reads the module type.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class)]
     public class ModuleExportAttribute : ExportAttribute
     {
         public ModuleExportAttribute(Type moduleType) : base(typeof(IModule))
         {
-            ModuleType = moduleType;
         }
-
-        public Type ModuleType { get; private set; }
     }
 }
 
