@@ -16,7 +16,7 @@ namespace Module1
         {
             // The region resolves this view model by type through the container, so it must be
             // exported under FlandersViewModel.
-            TheRegionManager.RegisterViewWithRegion("MainRegion", typeof(ViewModels.FlandersViewModel));
+            TheRegionManager.RegisterViewWithRegion("MainRegion", typeof(FlandersViewModel));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Module2
     /// Exported so the MEF module catalog can discover this module and call Initialize when it
     /// loads.
     /// </summary>
-    [ModuleExport(typeof(global::Module2.Module2))]
+    [ModuleExport(typeof(Module2))]
     public class Module2 : IModule
     {
         [Import]
