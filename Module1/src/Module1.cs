@@ -10,13 +10,13 @@ namespace Module1
     public class Module1 : IModule
     {
         [Import]
-        public IRegionManager TheRegionManager { private get; set; }
+        public IRegionManager RegionManager { private get; set; }
 
         public void Initialize()
         {
             // The region resolves this view model by type through the container, so it must be
             // exported under FlandersViewModel.
-            TheRegionManager.RegisterViewWithRegion("MainRegion", typeof(FlandersViewModel));
+            RegionManager.RegisterViewWithRegion("MainRegion", typeof(FlandersViewModel));
         }
     }
 }

@@ -15,13 +15,13 @@ namespace Module2
     public class Module2 : IModule
     {
         [Import]
-        public IRegionManager regionManager { private get; set; }
+        public IRegionManager RegionManager { private get; set; }
 
         public void Initialize()
         {
             // Registers the view model type itself, so the region resolves and shows a
             // SimpsonsViewModel instance.
-            regionManager.RegisterViewWithRegion("MainRegion", typeof(SimpsonsViewModel));
+            RegionManager.RegisterViewWithRegion("MainRegion", typeof(SimpsonsViewModel));
         }
     }
 }
